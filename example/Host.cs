@@ -231,7 +231,7 @@ public class Host
         {
             Lit("stars", menu.stars, 1);
             Lit("stars2", menu.stars2, 21);
-            Lit("stars3", menu.stars3, 1);
+            Lit("stars3", menu.stars3, 41);
             Console.WriteLine("unlocked: " + List(menu.lockedLevels.Select((overlay, i) => overlay.activeSelf ? null : "" + (i + 1)).Where(level => level != null)));
         }
         foreach (var text in texts)

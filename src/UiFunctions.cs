@@ -19,8 +19,8 @@ public class UiFunctions : MonoBehaviour {
     /// </summary>
     public GameObject[] stars2;
     /// <summary>
-    /// Filled by StarSystem3 with the same index layout as stars, three per level from index 0. The
-    /// array needs at least 60 entries.
+    /// Three icons per level for levels 41 to 60, filled by StarSystem3 with the same layout as
+    /// stars2: level 41 uses 0 to 2 and level 60 uses 57 to 59. The array needs at least 60 entries.
     /// </summary>
     public GameObject[] stars3;
     /// <summary>
@@ -900,345 +900,345 @@ public class UiFunctions : MonoBehaviour {
     }
 
     /// <summary>
-    /// Lights the stars3 icons from the "level1Stars" to "level20Stars" keys. It uses the same
-    /// index layout as StarSystem: level n uses indices (n-1)*3 to (n-1)*3+2.
+    /// Lights the stars3 icons from the "level41Stars" to "level60Stars" keys. Level n uses indices
+    /// (n-41)*3 to (n-41)*3+2.
     /// </summary>
     void StarSystem3()
     {
-        if (PlayerPrefs.GetInt("level1Stars") == 1)
+        if (PlayerPrefs.GetInt("level41Stars") == 1)
         {
             stars3[0].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level1Stars") == 2)
+        else if (PlayerPrefs.GetInt("level41Stars") == 2)
         {
             stars3[0].SetActive(true);
             stars3[1].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level1Stars") == 3)
+        else if (PlayerPrefs.GetInt("level41Stars") == 3)
         {
             stars3[0].SetActive(true);
             stars3[1].SetActive(true);
             stars3[2].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level2Stars") == 1)
+        if (PlayerPrefs.GetInt("level42Stars") == 1)
         {
             stars3[3].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level2Stars") == 2)
+        else if (PlayerPrefs.GetInt("level42Stars") == 2)
         {
             stars3[3].SetActive(true);
             stars3[4].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level2Stars") == 3)
+        else if (PlayerPrefs.GetInt("level42Stars") == 3)
         {
             stars3[3].SetActive(true);
             stars3[4].SetActive(true);
             stars3[5].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level3Stars") == 1)
+        if (PlayerPrefs.GetInt("level43Stars") == 1)
         {
             stars3[6].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level3Stars") == 2)
+        else if (PlayerPrefs.GetInt("level43Stars") == 2)
         {
             stars3[6].SetActive(true);
             stars3[7].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level3Stars") == 3)
+        else if (PlayerPrefs.GetInt("level43Stars") == 3)
         {
             stars3[6].SetActive(true);
             stars3[7].SetActive(true);
             stars3[8].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level4Stars") == 1)
+        if (PlayerPrefs.GetInt("level44Stars") == 1)
         {
             stars3[9].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level4Stars") == 2)
+        else if (PlayerPrefs.GetInt("level44Stars") == 2)
         {
             stars3[9].SetActive(true);
             stars3[10].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level4Stars") == 3)
+        else if (PlayerPrefs.GetInt("level44Stars") == 3)
         {
             stars3[9].SetActive(true);
             stars3[10].SetActive(true);
             stars3[11].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level5Stars") == 1)
+        if (PlayerPrefs.GetInt("level45Stars") == 1)
         {
             stars3[12].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level5Stars") == 2)
+        else if (PlayerPrefs.GetInt("level45Stars") == 2)
         {
             stars3[12].SetActive(true);
             stars3[13].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level5Stars") == 3)
+        else if (PlayerPrefs.GetInt("level45Stars") == 3)
         {
             stars3[12].SetActive(true);
             stars3[13].SetActive(true);
             stars3[14].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level6Stars") == 1)
+        if (PlayerPrefs.GetInt("level46Stars") == 1)
         {
             stars3[15].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level6Stars") == 2)
+        else if (PlayerPrefs.GetInt("level46Stars") == 2)
         {
             stars3[15].SetActive(true);
             stars3[16].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level6Stars") == 3)
+        else if (PlayerPrefs.GetInt("level46Stars") == 3)
         {
             stars3[15].SetActive(true);
             stars3[16].SetActive(true);
             stars3[17].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level7Stars") == 1)
+        if (PlayerPrefs.GetInt("level47Stars") == 1)
         {
             stars3[18].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level7Stars") == 2)
+        else if (PlayerPrefs.GetInt("level47Stars") == 2)
         {
             stars3[18].SetActive(true);
             stars3[19].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level7Stars") == 3)
+        else if (PlayerPrefs.GetInt("level47Stars") == 3)
         {
             stars3[18].SetActive(true);
             stars3[19].SetActive(true);
             stars3[20].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level8Stars") == 1)
+        if (PlayerPrefs.GetInt("level48Stars") == 1)
         {
             stars3[21].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level8Stars") == 2)
+        else if (PlayerPrefs.GetInt("level48Stars") == 2)
         {
             stars3[21].SetActive(true);
             stars3[22].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level8Stars") == 3)
+        else if (PlayerPrefs.GetInt("level48Stars") == 3)
         {
             stars3[21].SetActive(true);
             stars3[22].SetActive(true);
             stars3[23].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level9Stars") == 1)
+        if (PlayerPrefs.GetInt("level49Stars") == 1)
         {
             stars3[24].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level9Stars") == 2)
+        else if (PlayerPrefs.GetInt("level49Stars") == 2)
         {
             stars3[24].SetActive(true);
             stars3[25].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level9Stars") == 3)
+        else if (PlayerPrefs.GetInt("level49Stars") == 3)
         {
             stars3[24].SetActive(true);
             stars3[25].SetActive(true);
             stars3[26].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level10Stars") == 1)
+        if (PlayerPrefs.GetInt("level50Stars") == 1)
         {
             stars3[27].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level10Stars") == 2)
+        else if (PlayerPrefs.GetInt("level50Stars") == 2)
         {
             stars3[27].SetActive(true);
             stars3[28].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level10Stars") == 3)
+        else if (PlayerPrefs.GetInt("level50Stars") == 3)
         {
             stars3[27].SetActive(true);
             stars3[28].SetActive(true);
             stars3[29].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level11Stars") == 1)
+        if (PlayerPrefs.GetInt("level51Stars") == 1)
         {
             stars3[30].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level11Stars") == 2)
+        else if (PlayerPrefs.GetInt("level51Stars") == 2)
         {
             stars3[30].SetActive(true);
             stars3[31].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level11Stars") == 3)
+        else if (PlayerPrefs.GetInt("level51Stars") == 3)
         {
             stars3[30].SetActive(true);
             stars3[31].SetActive(true);
             stars3[32].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level12Stars") == 1)
+        if (PlayerPrefs.GetInt("level52Stars") == 1)
         {
             stars3[33].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level12Stars") == 2)
+        else if (PlayerPrefs.GetInt("level52Stars") == 2)
         {
             stars3[33].SetActive(true);
             stars3[34].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level12Stars") == 3)
+        else if (PlayerPrefs.GetInt("level52Stars") == 3)
         {
             stars3[33].SetActive(true);
             stars3[34].SetActive(true);
             stars3[35].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level13Stars") == 1)
+        if (PlayerPrefs.GetInt("level53Stars") == 1)
         {
             stars3[36].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level13Stars") == 2)
+        else if (PlayerPrefs.GetInt("level53Stars") == 2)
         {
             stars3[36].SetActive(true);
             stars3[37].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level13Stars") == 3)
+        else if (PlayerPrefs.GetInt("level53Stars") == 3)
         {
             stars3[36].SetActive(true);
             stars3[37].SetActive(true);
             stars3[38].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level14Stars") == 1)
+        if (PlayerPrefs.GetInt("level54Stars") == 1)
         {
             stars3[39].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level14Stars") == 2)
+        else if (PlayerPrefs.GetInt("level54Stars") == 2)
         {
             stars3[39].SetActive(true);
             stars3[40].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level14Stars") == 3)
+        else if (PlayerPrefs.GetInt("level54Stars") == 3)
         {
             stars3[39].SetActive(true);
             stars3[40].SetActive(true);
             stars3[41].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level15Stars") == 1)
+        if (PlayerPrefs.GetInt("level55Stars") == 1)
         {
             stars3[42].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level15Stars") == 2)
+        else if (PlayerPrefs.GetInt("level55Stars") == 2)
         {
             stars3[42].SetActive(true);
             stars3[43].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level15Stars") == 3)
+        else if (PlayerPrefs.GetInt("level55Stars") == 3)
         {
             stars3[42].SetActive(true);
             stars3[43].SetActive(true);
             stars3[44].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level16Stars") == 1)
+        if (PlayerPrefs.GetInt("level56Stars") == 1)
         {
             stars3[45].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level16Stars") == 2)
+        else if (PlayerPrefs.GetInt("level56Stars") == 2)
         {
             stars3[45].SetActive(true);
             stars3[46].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level16Stars") == 3)
+        else if (PlayerPrefs.GetInt("level56Stars") == 3)
         {
             stars3[45].SetActive(true);
             stars3[46].SetActive(true);
             stars3[47].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level17Stars") == 1)
+        if (PlayerPrefs.GetInt("level57Stars") == 1)
         {
             stars3[48].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level17Stars") == 2)
+        else if (PlayerPrefs.GetInt("level57Stars") == 2)
         {
             stars3[48].SetActive(true);
             stars3[49].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level17Stars") == 3)
+        else if (PlayerPrefs.GetInt("level57Stars") == 3)
         {
             stars3[48].SetActive(true);
             stars3[49].SetActive(true);
             stars3[50].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level18Stars") == 1)
+        if (PlayerPrefs.GetInt("level58Stars") == 1)
         {
             stars3[51].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level18Stars") == 2)
+        else if (PlayerPrefs.GetInt("level58Stars") == 2)
         {
             stars3[51].SetActive(true);
             stars3[52].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level18Stars") == 3)
+        else if (PlayerPrefs.GetInt("level58Stars") == 3)
         {
             stars3[51].SetActive(true);
             stars3[52].SetActive(true);
             stars3[53].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level19Stars") == 1)
+        if (PlayerPrefs.GetInt("level59Stars") == 1)
         {
             stars3[54].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level19Stars") == 2)
+        else if (PlayerPrefs.GetInt("level59Stars") == 2)
         {
             stars3[54].SetActive(true);
             stars3[55].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level19Stars") == 3)
+        else if (PlayerPrefs.GetInt("level59Stars") == 3)
         {
             stars3[54].SetActive(true);
             stars3[55].SetActive(true);
             stars3[56].SetActive(true);
         }
 
-        if (PlayerPrefs.GetInt("level20Stars") == 1)
+        if (PlayerPrefs.GetInt("level60Stars") == 1)
         {
             stars3[57].SetActive(true);
         }
-        else if (PlayerPrefs.GetInt("level20Stars") == 2)
+        else if (PlayerPrefs.GetInt("level60Stars") == 2)
         {
             stars3[57].SetActive(true);
             stars3[58].SetActive(true);
 
         }
-        else if (PlayerPrefs.GetInt("level20Stars") == 3)
+        else if (PlayerPrefs.GetInt("level60Stars") == 3)
         {
             stars3[57].SetActive(true);
             stars3[58].SetActive(true);

@@ -79,6 +79,7 @@ public class UiManager : MonoBehaviour {
     {
         SceneManager.LoadScene("Map");
         AdsFrequencyMethod();
+        BannerRemove();
     }
     public void RateUs()
     {
@@ -107,6 +108,7 @@ public class UiManager : MonoBehaviour {
 
     }
     void AdsFrequencyMethod(){
+        adsFrequency = PlayerPrefs.GetInt("Ads");
         // At a stored 2 an interstitial shows; at 3 a video shows and the count goes back to 0,
         // overwriting this write.
         PlayerPrefs.SetInt("Ads",adsFrequency+1);

@@ -48,10 +48,10 @@ public class GameTests
     [Fact]
     public void SavedStarsLightThatManyIconsOnTheMenu()
     {
-        var screens = Run("pref level1Stars 1", "pref level20Stars 2", "pref level21Stars 3", "pref level30Stars 2", "launch");
-        Assert.Contains("stars: 1 (1), 20 (2)", screens[4]);
-        Assert.Contains("stars2: 21 (3), 30 (2)", screens[4]);
-        Assert.Contains("stars3: 1 (1), 20 (2)", screens[4]);
+        var screens = Run("pref level1Stars 1", "pref level20Stars 2", "pref level21Stars 3", "pref level30Stars 2", "pref level41Stars 3", "pref level60Stars 1", "launch");
+        Assert.Contains("stars: 1 (1), 20 (2)", screens[6]);
+        Assert.Contains("stars2: 21 (3), 30 (2)", screens[6]);
+        Assert.Contains("stars3: 41 (3), 60 (1)", screens[6]);
     }
 
     [Fact]
