@@ -1358,8 +1358,8 @@ public class UiFunctions : MonoBehaviour {
             lockedLevels[19].SetActive(false);
         }
 
-        // Levels 21 and above are unlocked the same way. This method goes up to level 60, beyond
-        // the 40 levels that have star icons.
+        // Levels 21 and above are unlocked the same way. This method goes up to level 60, the
+        // last level with star icons.
         if (PlayerPrefs.GetInt("level21Unlocked") == 1)
         {
             lockedLevels[20].SetActive(false);
